@@ -161,7 +161,7 @@ namespace ConsoleApp1
 
         static void Main(string[] args)
         {
-            string InputPath = "C:\\Users\\diakuser\\Desktop\\C#\\ProgaOra\\20241212\\input.txt";
+            string InputPath = args.Length > 0 ? args[0] : "C:\\Users\\diakuser\\Desktop\\C#\\ProgaOra\\20241212\\input.txt";
             ReadingInput(InputPath);
             // Both columns are sorted separately, so the smallest values are paired first, then
             // the next smallest, and so on.
