@@ -79,8 +79,8 @@ namespace ConsoleApp1
 
         public static void ReadingInput(string path)
         {
-            FileStream fajl = new FileStream(path, FileMode.Open, FileAccess.Read);
-            StreamReader olvaso = new StreamReader(fajl);
+            using FileStream fajl = new FileStream(path, FileMode.Open, FileAccess.Read);
+            using StreamReader olvaso = new StreamReader(fajl);
             string sor = olvaso.ReadLine();
             while (sor != null)
             {
@@ -119,6 +119,10 @@ namespace ConsoleApp1
                     }
 
                 }
+            }
+            for (int i = 0; i < meretTomb; i++)
+            {
+                Console.WriteLine(string.Format("{0}", tomb[i]));
             }
         }
         public static int[] Buborekrendezes(int[] bemenet)

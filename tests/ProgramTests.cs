@@ -47,9 +47,10 @@ namespace ConsoleApp1.Tests
         }
 
         [Fact]
-        public void BubiSort_PrintsArrayInGivenOrder()
+        public void BubiSort_PrintsArrayInGivenOrderThenSorted()
         {
-            Assert.Equal(new[] { "5", "4", "4", "8", "73", "4", "58", "4", "3", "78", "2", "84", "456", "69" }, Kimenet(Program.BubiSort));
+            Assert.Equal(new[] { "5", "4", "4", "8", "73", "4", "58", "4", "3", "78", "2", "84", "456", "69",
+                "2", "3", "4", "4", "4", "4", "5", "8", "58", "69", "73", "78", "84", "456" }, Kimenet(Program.BubiSort));
         }
 
         [Fact]
@@ -58,6 +59,22 @@ namespace ConsoleApp1.Tests
             int[] bemenet = { 5, 3, 9, 1, 3 };
             Assert.Equal(new[] { 1, 3, 3, 5, 9 }, Program.Buborekrendezes(bemenet));
             Assert.Equal(new[] { 5, 3, 9, 1, 3 }, bemenet);
+        }
+
+        [Fact]
+        public void ReadingInput_BlankLine_ThrowsAndClosesFile()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(path, new[] { "" });
+                Assert.Throws<IndexOutOfRangeException>(() => Program.ReadingInput(path));
+                new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]
