@@ -20,24 +20,24 @@ namespace ConsoleApp1
     
         public static int Binariskeres(int[] tomb, int keresettertek)
         {
-            int jobb = 0;
-            int bal = tomb.Length - 1;
-            while (jobb <= bal)
+            int bal = 0;
+            int jobb = tomb.Length - 1;
+            while (bal <= jobb)
             {
-                // Here jobb is the lower bound and bal the upper; the loop ends when they cross,
+                // Here bal is the lower bound and jobb the upper; the loop ends when they cross,
                 // then -1 means not found.
-                int kozep = (jobb + bal) / 2;
+                int kozep = (bal + jobb) / 2;
                 if (tomb[kozep] == keresettertek)
                 {
                     return kozep;
                 }
                 else if (tomb[kozep] < keresettertek)
                 {
-                    jobb = kozep + 1;
+                    bal = kozep + 1;
                 }
                 else if (tomb[kozep] > keresettertek)
                 {
-                    bal = kozep - 1;
+                    jobb = kozep - 1;
                 }
 
             }
