@@ -130,12 +130,12 @@ namespace ConsoleApp1
             // Sorting a copy leaves the caller's array unchanged.
             int[] tomb = new int[bemenet.Length];
             Array.Copy(bemenet, tomb, bemenet.Length);
-            bool sorbarendezett = true;
+            bool voltCsere = true;
             // The non-short-circuit & still stops the loop once a full pass made no swap, leaving
             // the array already sorted.
-            for (int i = tomb.Length - 1; i >= 0 & sorbarendezett; i--)
+            for (int i = tomb.Length - 1; i >= 0 & voltCsere; i--)
             {
-                sorbarendezett = false;
+                voltCsere = false;
                 for (int j = 0; j < i; j++)
                 {
                     if (tomb[j] > tomb[j + 1])
@@ -143,7 +143,7 @@ namespace ConsoleApp1
                         int c = tomb[j];
                         tomb[j] = tomb[j + 1];
                         tomb[j + 1] = c;
-                        sorbarendezett = true;
+                        voltCsere = true;
                     }
                 }
             }
