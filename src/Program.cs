@@ -85,11 +85,11 @@ namespace ConsoleApp1
             while (sor != null)
             {
                 // The separator is exactly three spaces, so each line must hold two integers
-                // separated by that gap; a line that yields fewer than two parts makes sorok[1]
+                // separated by that gap; a line that yields fewer than two parts makes reszek[1]
                 // throw.
-                string[] sorok = sor.Split(new string[] { "   " }, StringSplitOptions.RemoveEmptyEntries);
-                int a = Convert.ToInt32(sorok[0]);
-                int b = Convert.ToInt32(sorok[1]);
+                string[] reszek = sor.Split(new string[] { "   " }, StringSplitOptions.RemoveEmptyEntries);
+                int a = Convert.ToInt32(reszek[0]);
+                int b = Convert.ToInt32(reszek[1]);
                 AOC.first.Add(a);
                 AOC.second.Add(b);
                 sor = olvaso.ReadLine();
