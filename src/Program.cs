@@ -152,15 +152,14 @@ namespace ConsoleApp1
 
         public static void AOC_1(int[] array1, int[] array2)
         {
-            List<int> first = new List<int>();
+            List<int> tavolsagok = new List<int>();
             for (int i = 0; i < array1.Length; i++)
             {
                 // For example, 3 and 7 add 4 to the total; array2 must be at least as long as
                 // array1.
-                int a = Math.Abs(array1[i] - array2[i]);
-                first.Add(a);
+                tavolsagok.Add(Math.Abs(array1[i] - array2[i]));
             }
-            Console.WriteLine(first.Sum());
+            Console.WriteLine(tavolsagok.Sum());
         }
 
         static void Main(string[] args)
